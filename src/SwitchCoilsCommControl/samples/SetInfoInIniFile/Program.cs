@@ -7,8 +7,7 @@ namespace SetInfoInIniFile
     {
         private static void Main(string[] args)
         {
-            IniFileHandler iniFileHandler = new IniFileHandler();
-            iniFileHandler.SetInfo(args[0], args[1]);
+            new IniFileHandler().SetInfo(args[0], args[1]);
         }
     }
 }
